@@ -40,9 +40,13 @@ public static class Program {
 			if (f.FieldType == typeof (AudioClip))
 				f.SetValue (s, new AudioClip { name = f.Name });
 		}
-		foreach (GameObject each in GameObject.scene.ToArray ())
-			each.SendMessage ("Start");
+		SendToScene ("Start");
 		return o;
+	}
+
+	static void SendToScene (string message) {
+		foreach (GameObject each in GameObject.scene.ToArray ())
+			each.SendMessage (message);
 	}
 
 	public static void Step (string step) {
@@ -50,8 +54,7 @@ public static class Program {
 		int frames;
 		if (int.TryParse (step, out frames)) {
 			for (int i = 0; i < frames; i++)
-				foreach (GameObject each in GameObject.scene.ToArray ())
-					each.SendMessage ("Update");
+				SendToScene ("Update");
 		} else if (pair[0] == "enter") {
 			GameObject other = pair[1] == "Player" ? car : new GameObject (pair[1]) { tag = pair[1] };
 			obj.SendMessage ("OnTriggerEnter", other.GetComponent<Collider> () ?? other.AddComponent<Collider> ());

@@ -1,15 +1,15 @@
 using UnityEngine;
 
-/// <summary>
-/// Static, so it outlives scene loads; Start resets it each time a scene holding this hazard
-/// begins.
-/// </summary>
 public class Explosion : MonoBehaviour {
 
 	public GameObject explosionEffect;
 	public GameObject exp;
 	public GameObject soundBlast;
 
+	/// <summary>
+	/// Static, so it outlives scene loads; Start resets it each time a scene holding this hazard
+	/// begins.
+	/// </summary>
 	public static bool missionFailed = false;
 
 	void Start(){
